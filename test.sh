@@ -6,7 +6,7 @@ bash start.sh > "$log" 2>&1 &
 site=$!
 for i in $(seq 120); do
     page=$(curl -s -w '\n%{http_code}' http://127.0.0.1:8080/Default.aspx)
-    [[ $page == *$'\n'200 ]] || ! kill -0 $site 2>/dev/null && break
+    [[ $page == *$'\n'000 || $page == *$'\n'502 ]] && kill -0 $site 2>/dev/null || break
     sleep 1
 done
 kill $site 2>/dev/null; wait $site
