@@ -2,6 +2,7 @@
 # test.sh: starts the site through start.sh, asks for /Default.aspx and expects HTTP 200 with the form.
 cd "$(dirname "$0")"
 log=$(mktemp)
+trap 'rm -f "$log"' EXIT
 bash start.sh > "$log" 2>&1 &
 site=$!
 for i in $(seq 120); do
