@@ -17,7 +17,7 @@ namespace WebApplication2
             string strBuffer = "<?xml version='1.0' encoding='UTF-8'?>\r\n<pwd_message_list version='3.0'>\r\n<message_type>SMS_PT</message_type>\r\n<data>\r\n\r\n<message>\r\n<msgid>00094919962333721217</msgid>\r\n<linkid>000949199623331217</linkid>\r\n<feecode>100</feecode>\r\n<reportstat>DELIVRD</reportstat>\r\n</message>\r\n\r\n<message>\r\n<msgid>00094919962333721217</msgid>\r\n<linkid>000949199623331217</linkid>\r\n<feecode>100</feecode>\r\n<reportstat>DELIVRD</reportstat>\r\n</message>\r\n\r\n</data></pwd_message_list>";
             
             string statret = "";
-            string linkid3 = "";
+            string linkid = "";
             string z_msgid = "";
             string z_moobile = "";
             string momsg = "";
@@ -51,7 +51,7 @@ namespace WebApplication2
                             momsg = z_text;
                             break;
                         case "linkid":
-                            linkid3 = z_text;
+                            linkid = z_text;
                             break;
                     }
                 }
