@@ -19,7 +19,6 @@ namespace WebApplication2
             string statret = "";
             string linkid = "";
             string z_msgid = "";
-            string z_moobile = "";
             string momsg = "";
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(strBuffer);
